@@ -1,0 +1,23 @@
+using System;
+using System.Collections.Generic;
+using System.Xml.Serialization;
+using System.IO;
+
+namespace SoG_Generator
+{
+    [Serializable]
+    public class Deck
+    {
+        public List<Card> Cards { get; set; }
+        public string DeckName { get; set; }
+        public Boolean SaveDeck()
+        {
+            XmlSerializer writer = new XmlSerializer(typeof(Deck));
+            using (TextWriter s = new StreamWriter(AppDomain.CurrentDomain.BaseDirectory + "Decks\\" + DeckName + ".sog"))
+            {
+                writer.Serialize(s, this);
+            }
+            return true;
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Xml.Serialization;
+
+namespace SoG_Generator
+{
+    [Serializable]
+    public class MiraclesMovementRules
+    {
+        public List<CodeRules> Code { get; set; }
+        public bool SaveMovementRules()
+        {
+            var serializer = new XmlSerializer(typeof(MiraclesMovementRules));
+
+            //Writing XML to file: 
+            TextWriter writer;
+            using (writer = new StreamWriter(AppDomain.CurrentDomain.BaseDirectory + @"MovementRules\Miracles.sog"))
+            {
+                serializer.Serialize(writer, this);
+            }
+            return true;
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Xml.Serialization;
+
+namespace SoG_Generator
+{
+    [Serializable]
+    public class PowderMonkeyRules
+    {
+        public List<CodeRules> Code { get; set; }
+        public bool SaveMovementRules()
+        {
+            var serializer = new XmlSerializer(typeof(PowderMonkeyRules));
+
+            //Writing XML to file: 
+
+            TextWriter writer;
+            using (writer = new StreamWriter(AppDomain.CurrentDomain.BaseDirectory + @"MovementRules\PowderMonkey.sog"))
+            {
+                serializer.Serialize(writer, this);
+            }
+            return true;
+        }
+    }
+
+}
