@@ -97,7 +97,7 @@ namespace SoG_Generator
 
             if (doubleShot)
             {
-                if (!range.Equals("A"))
+                if (range.Equals("A"))
                 {
                     damage = GetBSDamage("A", raking, firePower, rnd);
                     damage.AddRange(GetBSDamage("B", raking, firePower, rnd));
