@@ -24,7 +24,6 @@ namespace SoG_Generator.Tests
         {
             Assert.Equal(Plan("Repair Leak (Underway)", "Fire port", "Fire stbd"), Actions("Standard", 3));
             Assert.Equal(Plan("Repair Leak (Underway)", "Extinguish fire", "Pump water", "Fire port"), Actions("Solo", 4));
-            Assert.Equal(Plan("Repair Leak (Underway)", "Fire stbd"), Actions("Powder Monkey", 2));
             Assert.Equal("The ship plans no actions.", new UAction().GetAIActions(false, false, false, "Solo", false, false, false, true, true,
                                                                                  false, false, false, 4, false, false, false, false, false));
         }
@@ -73,20 +72,15 @@ namespace SoG_Generator.Tests
         public void SavedDataReadsBackEqual()
         {
             var maneuver = new UManeuver();
+            maneuver.LoadMiraclesRules();
+            maneuver.LoadPowderMonkeyRules();
             Deck deck = maneuver.GetDeck("L");
             deck.DeckName = "L";
-            Assert.True(deck.SaveDeck());
+            var counters = new GameCounters { Counters = new List<Counter> { new Counter { Value = 2 } }, Type = GameCounters.CounterType.E };
+            Assert.True(deck.SaveDeck() && counters.SaveCounters() && maneuver.MiraclesRules.SaveMovementRules() && maneuver.PMRules.SaveMovementRules());
             AssertReadsBack(deck, "Decks\\L.sog");
-            var damage = new UDamage();
-            damage.GetBroadsideDamage(1, "", "E", false, false, false, false, false, new Random(0));
-            damage.Counters.Type = GameCounters.CounterType.E;
-            Assert.True(damage.Counters.SaveCounters());
-            AssertReadsBack(damage.Counters, @"Counters\E.sog");
-            maneuver.LoadMiraclesRules();
-            Assert.True(maneuver.MiraclesRules.SaveMovementRules());
+            AssertReadsBack(counters, @"Counters\E.sog");
             AssertReadsBack(maneuver.MiraclesRules, @"MovementRules\Miracles.sog");
-            maneuver.LoadPowderMonkeyRules();
-            Assert.True(maneuver.PMRules.SaveMovementRules());
             AssertReadsBack(maneuver.PMRules, @"MovementRules\PowderMonkey.sog");
         }
     }

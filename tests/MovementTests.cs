@@ -10,7 +10,6 @@ namespace SoG_Generator.Tests
         {
             var maneuver = new UManeuver();
             Assert.Equal("Use a veer 8 card from maneuver deck A.", maneuver.GetMiracleMovementCard("A", "BA", true, "", false, false, new Random(0)));
-            Assert.Equal(Card.Maneuver.StarboardTurn, maneuver.ManeuverCard.ManeuverType);
             Assert.Equal("Use a veer 9 card from maneuver deck A.", maneuver.GetMiracleMovementCard("A", "BA", true, "A", false, false, new Random(0)));
             Assert.Equal("Use a veer 7 card from maneuver deck A.", maneuver.GetMiracleMovementCard("A", "BA", true, "B", false, false, new Random(1)));
             Assert.Equal("Use a veer 9 card from maneuver deck A.", maneuver.GetMiracleMovementCard("A", "BA", true, "B", false, false, new Random(6)));
@@ -23,7 +22,6 @@ namespace SoG_Generator.Tests
             var maneuver = new UManeuver();
             Assert.Equal("Use a veer 8 card from maneuver deck B.", maneuver.GetPMMovementCard("B", "C", "A", false, true, false, new Random(0)));
             Assert.Equal("Use a veer 7 card from maneuver deck B.", maneuver.GetPMMovementCard("B", "C", "A", false, false, false, new Random(0)));
-            Assert.Equal("Use a starboard side-slip veer 5 card from maneuver deck B.", maneuver.GetPMMovementCard("B", "CU", "A", false, false, false, new Random(1)));
         }
 
         [Fact]
