@@ -78,10 +78,10 @@ namespace SoG_Generator.Tests
             deck.DeckName = "L";
             var counters = new GameCounters { Counters = new List<Counter> { new Counter { Value = 2 } }, Type = GameCounters.CounterType.E };
             Assert.True(deck.SaveDeck() && counters.SaveCounters() && maneuver.MiraclesRules.SaveMovementRules() && maneuver.PMRules.SaveMovementRules());
-            AssertReadsBack(deck, "Decks\\L.sog");
-            AssertReadsBack(counters, @"Counters\E.sog");
-            AssertReadsBack(maneuver.MiraclesRules, @"MovementRules\Miracles.sog");
-            AssertReadsBack(maneuver.PMRules, @"MovementRules\PowderMonkey.sog");
+            AssertReadsBack(deck, Path.Combine("Decks", "L.sog"));
+            AssertReadsBack(counters, Path.Combine("Counters", "E.sog"));
+            AssertReadsBack(maneuver.MiraclesRules, Path.Combine("MovementRules", "Miracles.sog"));
+            AssertReadsBack(maneuver.PMRules, Path.Combine("MovementRules", "PowderMonkey.sog"));
         }
     }
 }

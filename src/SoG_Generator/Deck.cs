@@ -13,7 +13,8 @@ namespace SoG_Generator
         public Boolean SaveDeck()
         {
             XmlSerializer writer = new XmlSerializer(typeof(Deck));
-            using (TextWriter s = new StreamWriter(AppDomain.CurrentDomain.BaseDirectory + "Decks\\" + DeckName + ".sog"))
+            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "Decks");
+            using (TextWriter s = new StreamWriter(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Decks", DeckName + ".sog")))
             {
                 writer.Serialize(s, this);
             }

@@ -13,7 +13,8 @@ namespace SoG_Generator
         public Boolean SaveCounters()
         {
             XmlSerializer writer = new XmlSerializer(typeof(GameCounters));
-            using (TextWriter s = new StreamWriter(AppDomain.CurrentDomain.BaseDirectory + @"Counters\" + Type.ToString() + ".sog"))
+            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "Counters");
+            using (TextWriter s = new StreamWriter(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Counters", Type.ToString() + ".sog")))
             {
                 writer.Serialize(s, this);
             }

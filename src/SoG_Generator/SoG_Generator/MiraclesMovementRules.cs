@@ -15,7 +15,8 @@ namespace SoG_Generator
 
             //Writing XML to file: 
             TextWriter writer;
-            using (writer = new StreamWriter(AppDomain.CurrentDomain.BaseDirectory + @"MovementRules\Miracles.sog"))
+            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "MovementRules");
+            using (writer = new StreamWriter(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MovementRules", "Miracles.sog")))
             {
                 serializer.Serialize(writer, this);
             }

@@ -16,7 +16,8 @@ namespace SoG_Generator
             //Writing XML to file: 
 
             TextWriter writer;
-            using (writer = new StreamWriter(AppDomain.CurrentDomain.BaseDirectory + @"MovementRules\PowderMonkey.sog"))
+            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "MovementRules");
+            using (writer = new StreamWriter(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MovementRules", "PowderMonkey.sog")))
             {
                 serializer.Serialize(writer, this);
             }
