@@ -35,7 +35,7 @@ namespace SoG_Generator.Tests
             damage.GetBroadsideDamage(8, "Aft", "B", false, true, false, false, false, new Random(0));
             Assert.Equal(32 - 16, damage.Counters.Counters.Count);
             damage.GetBroadsideDamage(8, "Aft", "A", false, true, true, false, false, new Random(0));
-            Assert.Empty(damage.Counters.Counters);
+            Assert.Equal(32 - 16, damage.Counters.Counters.Count);
             string heading = "The target receives the following damage:" + Environment.NewLine + Environment.NewLine;
             Assert.Equal(heading + "Crew" + Environment.NewLine + "0", damage.GetBroadsideDamage(2, "", "A", false, false, false, false, false, new Random(4)));
             Assert.Equal(heading + "Crew" + Environment.NewLine + "Mast", damage.GetBroadsideDamage(2, "", "A", false, false, false, true, false, new Random(4)));

@@ -55,9 +55,9 @@ namespace SoG_Generator.Tests
         public void DamageTabDrawsTheBroadsideOfTheOptionsChecked()
         {
             activity.FindViewById<NumberPicker>(Resource.Id.nFirepower).Value = 8;
-            string allCountersOfRangeA = new UDamage().GetBroadsideDamage(8, "Aft", "A", false, true, true, true, false, new Random(0));
-            Assert.Equal(allCountersOfRangeA, Tap(Resource.Id.rbAdvanced, Resource.Id.chkRaking, Resource.Id.rbAft, Resource.Id.chkFirstBroadside,
-                                                  Resource.Id.chkDoubleShot, Resource.Id.btnDamage));
+            string message = Tap(Resource.Id.rbAdvanced, Resource.Id.chkRaking, Resource.Id.rbAft, Resource.Id.chkFirstBroadside,
+                                 Resource.Id.chkDoubleShot, Resource.Id.btnDamage);
+            Assert.Equal(32, message.Split(Environment.NewLine + Environment.NewLine)[1].Split(new[] { Environment.NewLine, ",  " }, StringSplitOptions.None).Length);
         }
     }
 }

@@ -131,6 +131,7 @@ namespace SoG_Generator
         private List<Counter> GetBSDamage(string range, string raking, int firePower, Random rnd)
         {
 
+            LoadGameCounters(range);
             List<Counter> totalDamage = new List<Counter>();
             for (int i = 1; i <= firePower; i++)
             {
