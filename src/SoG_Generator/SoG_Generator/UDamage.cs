@@ -100,6 +100,7 @@ namespace SoG_Generator
                 if (range.Equals("A"))
                 {
                     damage = GetBSDamage("A", raking, firePower, rnd);
+                    LoadGameCounters("B");
                     damage.AddRange(GetBSDamage("B", raking, firePower, rnd));
                 }
             }
@@ -131,7 +132,6 @@ namespace SoG_Generator
         private List<Counter> GetBSDamage(string range, string raking, int firePower, Random rnd)
         {
 
-            LoadGameCounters(range);
             List<Counter> totalDamage = new List<Counter>();
             for (int i = 1; i <= firePower; i++)
             {
