@@ -89,8 +89,7 @@ namespace SoG_Generator
             using (var reader = new System.IO.StreamReader(typeof(UAction).GetTypeInfo().Assembly.GetManifestResourceStream("SoG_Generator." + rules + ".sog")))
             {
                 var serializer = new System.Xml.Serialization.XmlSerializer(typeof(List<string>));
-                var result = (List<string>)serializer.Deserialize(reader);
-                return result;
+                return (List<string>)serializer.Deserialize(reader);
             }
         }
 
@@ -150,9 +149,7 @@ namespace SoG_Generator
                 }
             }
             List<string> actionList = GetAIActionSequence(rules);
-            List<string> availableActions = new List<string>();
-
-            availableActions = GetAvailableActions(portCannonLoaded, starboardCannonLoaded, portTarget, starboardTarget,
+            List<string> availableActions = GetAvailableActions(portCannonLoaded, starboardCannonLoaded, portTarget, starboardTarget,
                                                     musketryTarget, canRepairLeak, hasWaterDamage, canRepairFire,
                                                     canRepairDamage, canRepairMast, canRepairRudder, repairing);
             foreach (string s in actionList)

@@ -233,8 +233,7 @@ namespace SoG_Generator
 
         public string GetMusketryDamage(int firePower, Random rnd)
         {
-            List<Counter> damage = GetMsktDamage(firePower, rnd);
-            return GetDamageMessage(damage);
+            return GetDamageMessage(GetMsktDamage(firePower, rnd));
         }
 
 

@@ -56,20 +56,16 @@ namespace SoG_Generator
 
         public Deck GetDeck(string deckName)
         {
-            Deck result;
             using (var reader = new StreamReader(typeof(UManeuver).GetTypeInfo().Assembly.GetManifestResourceStream("SoG_Generator.d" + deckName + ".sog")))
             {
                 var serializer = new System.Xml.Serialization.XmlSerializer(typeof(Deck));
-                result = (Deck)serializer.Deserialize(reader);
+                return (Deck)serializer.Deserialize(reader);
             }
-            return result;
         }
 
         public Deck GetGameDeck(string deckName)
         {
-            Deck deck = new Deck();
-            deck = SetDeck(deckName);
-            return deck;
+            return SetDeck(deckName);
         }
 
 
@@ -224,9 +220,7 @@ namespace SoG_Generator
         {
             var deck = GetDeck(deckName);
             //Only cards left for masts will have broken mast card
-            var filteredCards = new System.Collections.Generic.List<Card>();
-            filteredCards = deck.Cards.FindAll(c => !c.CardType.Equals(Card.Type.Broken_Mast));
-            deck.Cards = filteredCards;
+            deck.Cards = deck.Cards.FindAll(c => !c.CardType.Equals(Card.Type.Broken_Mast));
             return deck;
         }
 
