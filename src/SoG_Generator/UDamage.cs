@@ -116,11 +116,11 @@ namespace SoG_Generator
         {
             firePower += CalcRakingBonus(firePower, raking);
             firePower += CalcFirstBroadside(firePower);
-            firePower = IsContinuousFire(firePower);
+            firePower = CalcContinuousFire(firePower);
             return firePower;
         }
 
-        private int IsContinuousFire(int firePower)
+        private int CalcContinuousFire(int firePower)
         {
             if (ContinuousFire)
             {
